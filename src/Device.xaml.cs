@@ -5,7 +5,7 @@ using System.Windows.Controls;
 namespace DeviceUI
 {
     /// <summary>
-    /// xxxUI.xaml 的交互逻辑
+    /// Device.xaml 的交互逻辑
     /// </summary>
     public partial class Device : UserControl, IDeviceAction
     {
